@@ -1,0 +1,3 @@
+namespace Msn_Cleaner.Properties
+{
+}

@@ -1,0 +1,25 @@
+using System;
+using System.Windows.Forms;
+
+namespace Msn_Cleaner
+{
+    class mainwindow : Form
+    {
+        public mainwindow()
+        {
+            Text = "Msn virus Cleaner";
+            InterTemp temp = new InterTemp();
+            AddButton("Temporary Internet Files", 10, delegate { temp.DeleteCache(); });
+            AddButton("IE8 Temporary Internet Files", 50, delegate { temp.DeleteEnterCache(); });
+        }
+
+        private void AddButton(string text, int top, EventHandler click)
+        {
+            Button button = new Button();
+            button.Text = text;
+            button.SetBounds(10, top, 260, 30);
+            button.Click += click;
+            Controls.Add(button);
+        }
+    }
+}
