@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using Msn_Cleaner;
 using Xunit;
 
@@ -15,5 +17,25 @@ public class Tests
         File.WriteAllText(Path.Combine(folder.FullName, "a", "b", "nested.txt"), "x");
         typeof(InterTemp).GetMethod("CleanUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(new InterTemp(), new object[] { folder });
         Assert.Empty(folder.GetFileSystemInfos());
+    }
+
+    [Fact]
+    public void RecycleBinButtonEmptiesTheTrash()
+    {
+        string data = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        string files = Path.Combine(data, "Trash", "files"), info = Path.Combine(data, "Trash", "info");
+        Directory.CreateDirectory(Path.Combine(files, "folder"));
+        Directory.CreateDirectory(info);
+        File.WriteAllText(Path.Combine(files, "file"), "x");
+        File.WriteAllText(Path.Combine(files, "folder", "file"), "x");
+        File.WriteAllText(Path.Combine(info, "file.trashinfo"), "x");
+        Environment.SetEnvironmentVariable("XDG_DATA_HOME", data);
+        using (mainwindow window = new mainwindow())
+        {
+            window.Show();
+            window.Controls.OfType<Button>().First(button => button.Text == "Recycle Bin").PerformClick();
+        }
+        Assert.Empty(Directory.GetFileSystemEntries(files));
+        Assert.Empty(Directory.GetFileSystemEntries(info));
     }
 }
