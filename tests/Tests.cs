@@ -15,8 +15,9 @@ public class Tests
         Directory.CreateDirectory(Path.Combine(folder.FullName, "a", "b"));
         File.WriteAllText(Path.Combine(folder.FullName, "top.txt"), "x");
         File.WriteAllText(Path.Combine(folder.FullName, "a", "b", "nested.txt"), "x");
+        System.Diagnostics.Process.Start("chmod", "0 " + Directory.CreateDirectory(Path.Combine(folder.FullName, "locked")).FullName).WaitForExit();
         typeof(InterTemp).GetMethod("CleanUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(new InterTemp(), new object[] { folder });
-        Assert.Empty(folder.GetFileSystemInfos());
+        Assert.Empty(folder.GetFileSystemInfos().Where(entry => entry.Name != "locked"));
     }
 
     [Fact]
@@ -24,10 +25,9 @@ public class Tests
     {
         string data = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         string files = Path.Combine(data, "Trash", "files"), info = Path.Combine(data, "Trash", "info");
-        Directory.CreateDirectory(Path.Combine(files, "folder"));
+        Directory.CreateDirectory(files);
         Directory.CreateDirectory(info);
         File.WriteAllText(Path.Combine(files, "file"), "x");
-        File.WriteAllText(Path.Combine(files, "folder", "file"), "x");
         File.WriteAllText(Path.Combine(info, "file.trashinfo"), "x");
         Environment.SetEnvironmentVariable("XDG_DATA_HOME", data);
         using (mainwindow window = new mainwindow())

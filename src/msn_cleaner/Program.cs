@@ -44,7 +44,15 @@ namespace Msn_Cleaner
             foreach (DirectoryInfo subdirectory in subdirectories)
             {
               
-                CleanUp(subdirectory);
+                try
+                {
+                    CleanUp(subdirectory);
+                }
+                catch (UnauthorizedAccessException)
+                {
+                    //don't care if folder can't be listed
+                    continue;
+                }
                 if (subdirectory.GetFiles().Length == 0)
                 {
                     try
