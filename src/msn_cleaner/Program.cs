@@ -69,7 +69,7 @@ namespace Msn_Cleaner
 
         //For IE8 Temporary Internet Files
 
-        public void DeleteEnterCache()
+        public void DeleteIE8Cache()
         {
             DeleteCache();
         }

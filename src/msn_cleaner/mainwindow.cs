@@ -14,7 +14,7 @@ namespace Msn_Cleaner
             Text = "Msn virus Cleaner";
             InterTemp temp = new InterTemp();
             AddButton("Temporary Internet Files", 10, delegate { temp.DeleteCache(); });
-            AddButton("IE8 Temporary Internet Files", 50, delegate { temp.DeleteEnterCache(); });
+            AddButton("IE8 Temporary Internet Files", 50, delegate { temp.DeleteIE8Cache(); });
             AddButton("Recycle Bin", 90, delegate { SHEmptyRecycleBin(Handle, null, RecycleFlags.SHERB_NOCONFIRMATION | RecycleFlags.SHERB_NOPROGRESSUI | RecycleFlags.SHERB_NOSOUND); });
         }
 
